@@ -589,14 +589,15 @@ namespace SUF_RIB_to_RibX_converter
             {
                 try
                 {
+                    // WritePut counts each manhole it writes in PuttenV.
                     this.WritePut(DATA, Putten[index], importMetingen == true, importObjectenZonderInspectie == true);
-                    this.PuttenV++;
                 }
                 catch (Exception ex)
                 {
                     this.WriteFault("Uitzondering converteren put ID: " + Putten[index][1] + " = " + ex.Message);
                     if (!processFaults.Contains("Onverwerkte put conversie fout(en)"))
                         processFaults.Add("Onverwerkte put conversie fout(en)");
+                    this.PuttenF++;
                 }
                 this.UpdateCounters();
             }
@@ -1135,12 +1136,15 @@ namespace SUF_RIB_to_RibX_converter
             try
             {
                 // Cleared per pipe so values taken from the previous pipe's remark do not carry
-                // over. The remark in field 46 is only parsed when it contains a double quote; the
-                // general remark is then appended to it.
+                // over. The remark in field 46 is only parsed when it contains a double quote, and
+                // the general remark is appended once. line[46] itself stays as read, so a second
+                // header of the same pipe gets the same values.
                 this.RiooWaarden.Clear();
                 //Opmerkingen
-                if (line[46] != String.Empty && line[46].Contains('"'))
-                    line[46] = (this.RiooWaarden.ExtractValues(line[46]) + " " + this.AlgemeneOpmerking).Trim();
+                string opmerking = line[46];
+                if (opmerking != String.Empty && opmerking.Contains('"'))
+                    opmerking = this.RiooWaarden.ExtractValues(opmerking);
+                opmerking = (opmerking + " " + this.AlgemeneOpmerking).Trim();
 
                 // Element order in the output is the order of the Add calls below, so a new field
                 // has to be added at the position where it belongs.
@@ -1251,7 +1255,7 @@ namespace SUF_RIB_to_RibX_converter
                     if (line[44] != String.Empty) elm.Add(new XElement("ADB", line[44]));
                     if (line[45] != String.Empty) elm.Add(this.RiooWaarden.SingleValueElement("ADC", line[45], this.Converteren));
                 }
-                if (line[46] != String.Empty || (this.AlgemeneOpmerking != String.Empty && this.AlgemeneOpmerking != null)) elm.Add(new XElement("ADE", line[46] + this.AlgemeneOpmerking));
+                if (opmerking != String.Empty) elm.Add(new XElement("ADE", opmerking));
                 if (line[16] != String.Empty) elm.Add(new XElement("AXA", line[16]));
                 if (line[42] != String.Empty) elm.Add(new XElement("AXB", line[42]));
                 if (line[41] != String.Empty) elm.Add(new XElement("AXE", line[41]));
