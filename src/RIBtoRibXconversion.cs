@@ -569,10 +569,11 @@ namespace SUF_RIB_to_RibX_converter
             {
                 try
                 {
-                    // The option is passed as nullable here, where null includes pipes without
-                    // observations, but as "== true" to WritePut, where null leaves such manholes
-                    // out.
-                    this.WriteStreng(DATA, Strengen[index], importMetingen == true, importObjectenZonderInspectie);
+                    // The option is true when objects without inspection are NOT to be converted
+                    // (the header above says 'AAN'); WriteStreng and WritePut take whether to
+                    // import them, so pipes and manholes without observations are written unless
+                    // it is true.
+                    this.WriteStreng(DATA, Strengen[index], importMetingen == true, importObjectenZonderInspectie != true);
                     this.LeidingenV++;
                 }
                 catch (Exception ex)
@@ -590,7 +591,7 @@ namespace SUF_RIB_to_RibX_converter
                 try
                 {
                     // WritePut counts each manhole it writes in PuttenV.
-                    this.WritePut(DATA, Putten[index], importMetingen == true, importObjectenZonderInspectie == true);
+                    this.WritePut(DATA, Putten[index], importMetingen == true, importObjectenZonderInspectie != true);
                 }
                 catch (Exception ex)
                 {
