@@ -306,10 +306,13 @@ namespace SUF_RIB_to_RibX_converter
                 txt_waarnemingen.Text = "0";
                 txt_waarnemingenV.Text = "0";
                 txt_waarnemingenX.Text = "0";
-                // The destination is derived only for a new source, so a destination chosen via
-                // Browse survives picking the same source again. For example, D:\data\x.RIB gives
-                // D:\data\x.RibX.
-                if (Source != fd.FileName)
+                txt_metingenG.Text = "0";
+                txt_metingenV.Text = "0";
+                txt_metingenX.Text = "0";
+                // The destination is derived for a new source or an empty box, so a destination
+                // chosen via Browse survives picking the same source again. For example,
+                // D:\data\x.RIB gives D:\data\x.RibX.
+                if (Source != fd.FileName || txt_destination.Text == string.Empty)
                 {
                      Destination = Path.GetDirectoryName(fd.FileName) +"\\"+ Path.GetFileNameWithoutExtension(fd.FileName) +".RibX";
                      txt_destination.Text = SetTextboxPath(txt_destination, Destination);

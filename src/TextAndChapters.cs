@@ -75,7 +75,7 @@ namespace SUF_RIB_to_RibX_converter
                             // Continuation lines start with six spaces, the same indent the
                             // chapter texts use for their "      - " sub-items, so wrapped text
                             // lines up under the list content.
-                            txtregel = "      " + txt;
+                            txtregel = "      " + txt + " ";
                         }
                         else
                             txtregel += txt + " ";

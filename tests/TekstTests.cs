@@ -18,7 +18,7 @@ namespace SUF_RIB_to_RibX_converter.Tests
                 Assert.Contains("OMZETTEN " + lang, box.Lines);
                 Assert.StartsWith("o   woord", box.Lines[0]);
                 Assert.True(box.Lines[0].Length < lang.Length);
-                Assert.StartsWith("      woord", box.Lines[1]);
+                Assert.StartsWith("      woord woord", box.Lines[1]);
                 Assert.Contains(box.Lines, r => r.StartsWith("M: woord") && r.Length < lang.Length);
             }
         }
