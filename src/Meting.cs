@@ -85,9 +85,9 @@ namespace SUF_RIB_to_RibX_converter
             {
                 G = line[4];
             }
-            if (line[4] != string.Empty)
+            if (line[3] != string.Empty)
             {
-                H = line[4];
+                H = line[3];
             }
             if(line[5] != string.Empty)
             {
@@ -109,7 +109,7 @@ namespace SUF_RIB_to_RibX_converter
         internal XElement ToXML()
         {
             XElement ZC = new XElement("ZC");
-            if(A != "")
+            if(!string.IsNullOrEmpty(A))
             {
                 ZC.Add(new XElement("A", A));
                 ZC.Add(new XElement("B", B));

@@ -242,7 +242,7 @@ namespace SUF_RIB_to_RibX_converter
             }
             set
             {
-                this._continue = false;
+                this._continue = value;
             }
         }
 
@@ -304,7 +304,7 @@ namespace SUF_RIB_to_RibX_converter
                         else
                             this.NaamInspecteur = null;
                         this.ProjectNumme = this.RibValue(alge_[7]);
-                        if(ProjectNumme==String.Empty)
+                        if(String.IsNullOrEmpty(ProjectNumme))
                             ProjectNumme = System.IO.Path.GetFileNameWithoutExtension(source);                        
                         this.Opdrachtcode = this.RibValue(alge_[8]);
                         if (alge_[9].Trim() == String.Empty)
@@ -388,7 +388,7 @@ namespace SUF_RIB_to_RibX_converter
 
                 // The version selects the expected *RIOO field count: 49 for SUFRIB2.1, 47 for
                 // SUFRIB2.0.
-                RIBversie = Regels[1];
+                RIBversie = RemoveNullChars(Regels[1]).Trim();
 
                 while ((Regel = ribbron.ReadLine()) != null)
                 {
@@ -467,60 +467,69 @@ namespace SUF_RIB_to_RibX_converter
             if (importMetingen == true)
             {
                 //RMB file inlezen
-                using (StreamReader ribbron = new StreamReader(Path.GetDirectoryName(source) + "\\" + Path.GetFileNameWithoutExtension(source) + ".RMB"))
+                try
                 {
-                    // The measurement file is always taken from the source's folder and name with
-                    // extension .RMB; rmbRegelnr counts its own lines from 1.
-                    int rmbRegelnr = 0;
-                    string Regel = null;
-                    Metingen metingen = null;
-
-                    while ((Regel = ribbron.ReadLine()) != null)
+                    using (StreamReader ribbron = new StreamReader(Path.GetDirectoryName(source) + "\\" + Path.GetFileNameWithoutExtension(source) + ".RMB"))
                     {
-                        rmbRegelnr++;
-                        string type = "";
+                        // The measurement file is always taken from the source's folder and name with
+                        // extension .RMB; rmbRegelnr counts its own lines from 1.
+                        int rmbRegelnr = 0;
+                        string Regel = null;
+                        Metingen metingen = null;
 
-                        try
+                        while ((Regel = ribbron.ReadLine()) != null)
                         {
-                            String[] Regels = Regel.Split('|');
-                            type = Regels[0];
+                            rmbRegelnr++;
+                            string type = "";
 
-                            //Strip down the lines
-                            for (int i = 0; i < Regels.Length; i++)
-                                Regels[i] = this.RemoveNullChars(Regels[i]);
-
-                            switch (type)
+                            try
                             {
-                                case "*RIOO":
-                                    // *RIOO and *PUT start a new measurement group keyed by field
-                                    // 1. The *MRIO and *MPUT rows that follow attach to the latest
-                                    // group; rows before any group are dropped.
-                                    metingen = new Metingen(Regels[1]);
-                                    Rioolmetingen.Add(metingen);
-                                    break;
-                                case "*PUT":
-                                    metingen = new Metingen(Regels[1]);
-                                    Rioolmetingen.Add(metingen);
-                                    break;
-                                case "*MRIO":
-                                    if (metingen != null)
-                                        metingen.Waardes.Add(new Meting(Regels));
-                                    break;
-                                case "*MPUT":
-                                    if (metingen != null)
-                                        metingen.Waardes.Add(new Meting(Regels));
-                                    break;
+                                String[] Regels = Regel.Split('|');
+                                type = Regels[0];
+
+                                //Strip down the lines
+                                for (int i = 0; i < Regels.Length; i++)
+                                    Regels[i] = this.RemoveNullChars(Regels[i]);
+
+                                switch (type)
+                                {
+                                    case "*RIOO":
+                                        // *RIOO and *PUT start a new measurement group keyed by field
+                                        // 1. The *MRIO and *MPUT rows that follow attach to the latest
+                                        // group; rows before any group are dropped.
+                                        metingen = new Metingen(Regels[1]);
+                                        Rioolmetingen.Add(metingen);
+                                        break;
+                                    case "*PUT":
+                                        metingen = new Metingen(Regels[1]);
+                                        Rioolmetingen.Add(metingen);
+                                        break;
+                                    case "*MRIO":
+                                        if (metingen != null)
+                                            metingen.Waardes.Add(new Meting(Regels));
+                                        break;
+                                    case "*MPUT":
+                                        if (metingen != null)
+                                            metingen.Waardes.Add(new Meting(Regels));
+                                        break;
+                                }
+                            }
+                            catch (Exception e)
+                            {
+                                // An exception on a measurement line is counted in MetingenF, and
+                                // reading continues with the next line.
+                                this.MetingenF++;
+                                this.WriteFault("Lezen " + type + " regel " + rmbRegelnr + " mislukt: " + e.Message);
                             }
                         }
-                        catch (Exception e)
-                        {
-                            // An exception on a measurement line is counted in MetingenF, and
-                            // reading continues with the next line.
-                            this.MetingenF++;
-                            this.WriteFault("Lezen " + type + " regel " + rmbRegelnr + " mislukt: " + e.Message);
-                        }
+                        this.UpdateCounters();
                     }
-                    this.UpdateCounters();
+                }
+                catch (Exception ex)
+                {
+                    // A missing or locked .RMB is reported at the end, and the conversion goes on
+                    // without measurements.
+                    processFaults.Add("Kan meetbestand niet lezen: " + ex.Message);
                 }
             }
 
@@ -626,7 +635,7 @@ namespace SUF_RIB_to_RibX_converter
             {
                 // Any non-zero fault counter or summary entry gives the "with faults" message,
                 // which lists the summary entries only.
-                if (LeidingenF == 0 && this.PuttenF == 0 && this.WaarnemingenF == 0 && processFaults.Count == 0)
+                if (LeidingenF == 0 && this.PuttenF == 0 && this.WaarnemingenF == 0 && this.MetingenF == 0 && processFaults.Count == 0)
                     this.On_endConversion("Conversie geslaagd zonder fouten");
                 else
                 {
@@ -1083,8 +1092,8 @@ namespace SUF_RIB_to_RibX_converter
                     // A new ZB_A element starts each time field 2 (startPut) changes between
                     // consecutive observations. Observations therefore have to be grouped per
                     // direction; 1, 2, 1 in a row writes three elements for the same pipe. "1"
-                    // takes the begin manhole from field 4, "2" from field 6, and field 24 is the
-                    // film name.
+                    // takes the begin manhole from field 4, "2" from field 6, any other value
+                    // leaves it out, and field 24 is the film name.
                     if (line[2] != startPut)
                     {
                         startPut = line[2];
@@ -1096,7 +1105,12 @@ namespace SUF_RIB_to_RibX_converter
                             leiding = this.StrengHeader(rioo, rioo[4], rioo[24], true);
                         else if (startPut == "2")
                             leiding = this.StrengHeader(rioo, rioo[6], rioo[24], true);
+                        else
+                            leiding = this.StrengHeader(rioo, "", rioo[24], true);
                         parent.Add(leiding);
+                        // StrengHeader has already counted and reported a failed header.
+                        if (leiding == null)
+                            return;
                     }
                     leiding.Add(this.WriteWaarneming(line, rioo[21]));
                 }
@@ -1403,7 +1417,7 @@ namespace SUF_RIB_to_RibX_converter
                             }
                             else
                             {
-                                elm.Add(new XElement("D", d.ToString()));
+                                elm.Add(new XElement("D", d.ToString(System.Globalization.CultureInfo.InvariantCulture)));
                                 if (line[10] != String.Empty) elm.Add(new XElement("E", line[10]));
                             }
                         }

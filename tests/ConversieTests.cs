@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -111,11 +112,18 @@ namespace SUF_RIB_to_RibX_converter.Tests
             Resultaat r = Converteer(Hulp.Data("inspecties.RIB"), false, metingen: true);
 
             XElement leiding = r.Koppen("ZB_A", "R1").Last().Elements("ZC").Single(m => (string)m.Element("A") == "BXA");
-            Assert.Equal(new[] { "BXA", "K", "12", "0.5", "0.5", "1.0" }, leiding.Elements().Select(e => e.Value));
+            Assert.Equal(new[] { "BXA", "K", "12", "0.5", "0.3", "1.0" }, leiding.Elements().Select(e => e.Value));
             XElement put = r.Koppen("ZB_C", "P1").Single().Elements("ZC").Single(m => (string)m.Element("A") == "DXA");
             Assert.Equal(new[] { "DXA", "B", "3", "0.2" }, put.Elements().Select(e => e.Value));
             Assert.Equal(new[] { 2, 2, 1 }, r.Tellers.Skip(9));
             Assert.StartsWith("Lezen *MRIO regel 5 mislukt: ", r.Fouten.Single());
+
+            // Without the .RMB beside the source the conversion still ends, and says so.
+            string zonder = Path.Combine(Hulp.NieuweMap(), "zonder.RIB");
+            File.Copy(Hulp.Data("inspecties.RIB"), zonder);
+            r = Converteer(zonder, false, metingen: true);
+            Assert.StartsWith("Conversie geslaagd met fouten: \n\n -Kan meetbestand niet lezen: ", r.Einde);
+            Assert.Equal(3, r.Xml.Root.Elements("ZB_A").Count());
         }
 
         [Fact]
@@ -145,6 +153,30 @@ namespace SUF_RIB_to_RibX_converter.Tests
             Assert.Equal(new[] { 1, 1, 1, 2, 1, 1, 0, 0, 1 }, r.Tellers.Take(9));
             Assert.Single(r.Koppen("ZB_A", "R1"));
             Assert.Single(r.Koppen("ZB_C", "P1"));
+        }
+
+        [Fact]
+        public void Versie_met_spaties_lege_richting_en_decimale_komma()
+        {
+            string bron = Path.Combine(Hulp.NieuweMap(), "afwijkend.RIB");
+            File.WriteAllText(bron, "*ALGE| SUFRIB2.1 |Gemeente|Dorp||B|Jan|P|O|A||\r\n*RIOO|R8|x\r\n" +
+                "*RIOO|R3|||P2||P3||||||||||||||||||||A|||AB|||||||||||||||||||\r\n*WAAR|1.0||||R3|BBB|||2.5|||||||||||||\r\n");
+            CultureInfo cultuur = CultureInfo.DefaultThreadCurrentCulture;
+            Resultaat r;
+            try
+            {
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("nl-NL");
+                r = Converteer(bron, true);
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = cultuur;
+            }
+
+            Assert.Equal("Lengte *RIOO regel incorrect: Regelnr.: 2", r.Fouten.Single());
+            XElement kop = r.Koppen("ZB_A", "R3").Single();
+            Assert.Null(kop.Element("AAB"));
+            Assert.Equal("2.5", (string)r.Waarneming("BBB").Element("D"));
         }
 
         [Fact]

@@ -107,7 +107,8 @@ namespace SUF_RIB_to_RibX_converter.Tests
             Assert.Equal(603, converter.Height);
             Assert.True(Hulp.Zoek<Button>(converter, "btn_start").Enabled);
 
-            Assert.Equal("Conversie geslaagd zonder fouten", Converteer(converter, "Omzetten"));
+            // The .RMB holds one unreadable measurement line.
+            Assert.Equal("Conversie geslaagd met fouten: \n", Converteer(converter, "Omzetten"));
             Assert.True(File.Exists(Path.ChangeExtension(bron, ".RibX")));
             Assert.Equal(new[] { "2", "2", "0", "2", "2", "1" }, new[] { "txt_putten", "txt_puttenV", "txt_puttenX", "txt_metingenG", "txt_metingenV", "txt_metingenX" }.Select(n => Hulp.Zoek<TextBox>(converter, n).Text));
             Assert.StartsWith("Lezen *MRIO regel 5 mislukt", Hulp.Zoek<TextBox>(converter, "txt_fouten").Text);
