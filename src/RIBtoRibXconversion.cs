@@ -95,7 +95,7 @@ namespace SUF_RIB_to_RibX_converter
         private string Versie = "";
         private XElement Methode = null;
         private string NaamInspecteur = "";
-        private string ProjectNumme = "";
+        private string ProjectNummer = "";
         private string Opdrachtcode = "";
         private XElement Doel = null;
         private string RMBfile = null;
@@ -247,7 +247,7 @@ namespace SUF_RIB_to_RibX_converter
         }
 
         /// <summary>
-        /// Initializes a thread and setup chonversion
+        /// Initializes a thread and sets up the conversion
         /// </summary>
         /// <param name="converteren"></param>
         /// <param name="metingen"></param>
@@ -269,15 +269,15 @@ namespace SUF_RIB_to_RibX_converter
                     // An empty file gives a null line; the NullReferenceException from Split is
                     // caught below as a failed source read.
                     string regel = alge.ReadLine();
-                    string[] alge_ = regel.Split('|');
+                    string[] algeVelden = regel.Split('|');
 
                     //Strip down the lines
-                    for (int i = 0; i < alge_.Length; i++)
-                        alge_[i] = RemoveNullChars(alge_[i]);
+                    for (int i = 0; i < algeVelden.Length; i++)
+                        algeVelden[i] = RemoveNullChars(algeVelden[i]);
 
                     // Only SUFRIB2.0 and SUFRIB2.1 are accepted; anything else stops before the
                     // worker thread starts.
-                    this.Versie = alge_[1].Trim();
+                    this.Versie = algeVelden[1].Trim();
                     if (Versie != "SUFRIB2.0" && Versie != "SUFRIB2.1")
                     {
                         if (this.On_MajorConversionFault != null)
@@ -289,30 +289,30 @@ namespace SUF_RIB_to_RibX_converter
                     {
                         // The general remark must be parsed before ABE and ABP are built, because
                         // SetSingleCharValue looks up "Z" values in AlgeWaarden.
-                        if (alge_[10] != String.Empty)
-                            this.AlgemeneOpmerking = this.AlgeWaarden.ExtractValues(alge_[10]);
-                        this.Opdrachtgever = this.RibValue(alge_[2]);
-                        this.StadOfDorp = this.RibValue(alge_[3]);
+                        if (algeVelden[10] != String.Empty)
+                            this.AlgemeneOpmerking = this.AlgeWaarden.ExtractValues(algeVelden[10]);
+                        this.Opdrachtgever = this.RibValue(algeVelden[2]);
+                        this.StadOfDorp = this.RibValue(algeVelden[3]);
                         // An empty method defaults to "B", just as an empty purpose defaults to
                         // "C" below.
-                        if (alge_[5].Trim() == String.Empty)
-                            alge_[5] = "B";
-                        this.Methode = this.SetSingleCharValue("ABE", alge_[5], this.AlgeWaarden);
+                        if (algeVelden[5].Trim() == String.Empty)
+                            algeVelden[5] = "B";
+                        this.Methode = this.SetSingleCharValue("ABE", algeVelden[5], this.AlgeWaarden);
                         // An empty name is stored as null, which leaves ABH out of pipe headers.
-                        if (alge_[6] != "")
-                            this.NaamInspecteur = this.RibValue(alge_[6]).Replace('&', '+').Trim();
+                        if (algeVelden[6] != "")
+                            this.NaamInspecteur = this.RibValue(algeVelden[6]).Replace('&', '+').Trim();
                         else
                             this.NaamInspecteur = null;
-                        this.ProjectNumme = this.RibValue(alge_[7]);
-                        if(String.IsNullOrEmpty(ProjectNumme))
-                            ProjectNumme = System.IO.Path.GetFileNameWithoutExtension(source);                        
-                        this.Opdrachtcode = this.RibValue(alge_[8]);
-                        if (alge_[9].Trim() == String.Empty)
-                            alge_[9] = "C";
-                        this.Doel = this.SetSingleCharValue("ABP", alge_[9], this.AlgeWaarden);
+                        this.ProjectNummer = this.RibValue(algeVelden[7]);
+                        if(String.IsNullOrEmpty(ProjectNummer))
+                            ProjectNummer = Path.GetFileNameWithoutExtension(source);
+                        this.Opdrachtcode = this.RibValue(algeVelden[8]);
+                        if (algeVelden[9].Trim() == String.Empty)
+                            algeVelden[9] = "C";
+                        this.Doel = this.SetSingleCharValue("ABP", algeVelden[9], this.AlgeWaarden);
                         // Field 11 is optional and may be missing from the line.
-                        if (alge_.Length > 11 && alge_[11].Trim() != String.Empty)
-                            this.RMBfile = alge_[11].Trim();
+                        if (algeVelden.Length > 11 && algeVelden[11].Trim() != String.Empty)
+                            this.RMBfile = algeVelden[11].Trim();
                         else
                             this.RMBfile = null;
                     }
@@ -384,27 +384,27 @@ namespace SUF_RIB_to_RibX_converter
                     return;
                 }
 
-                string[] Regels = Regel.Split('|');
+                string[] Velden = Regel.Split('|');
 
                 // The version selects the expected *RIOO field count: 49 for SUFRIB2.1, 47 for
                 // SUFRIB2.0.
-                RIBversie = RemoveNullChars(Regels[1]).Trim();
+                RIBversie = RemoveNullChars(Velden[1]).Trim();
 
                 while ((Regel = ribbron.ReadLine()) != null)
                 {
                     regelnr++;
-                    Regels = Regel.Split('|');
+                    Velden = Regel.Split('|');
 
                     //Strip down the lines
-                    for (int i = 0; i < Regels.Length; i++)
-                        Regels[i] = RemoveNullChars(Regels[i]);
+                    for (int i = 0; i < Velden.Length; i++)
+                        Velden[i] = RemoveNullChars(Velden[i]);
 
                     // Field 0 has already been trimmed and filtered, so a tag with trailing spaces
                     // still matches.
-                    switch (Regels[0])
+                    switch (Velden[0])
                     {
                         case "*RIOO":
-                            if ((RIBversie == "SUFRIB2.1" && Regels.Length != 49) || (RIBversie == "SUFRIB2.0" && Regels.Length != 47))
+                            if ((RIBversie == "SUFRIB2.1" && Velden.Length != 49) || (RIBversie == "SUFRIB2.0" && Velden.Length != 47))
                             {
                                 this.LeidingenF++;
                                 this.WriteFault("Lengte *RIOO regel incorrect: Regelnr.: " + regelnr);
@@ -414,19 +414,19 @@ namespace SUF_RIB_to_RibX_converter
                                     processFaults.Add("*RIOO regel(s) met incorrecte lengte aanwezig");
                             }
                             else
-                                Strengen.Add(Regels);
+                                Strengen.Add(Velden);
                             this.UpdateCounters();
                             break;
                         // *PUT lines are buffered without a length check; short lines fail later
                         // in PutHeader and are reported per manhole.
                         case "*PUT":
-                            Putten.Add(Regels);
+                            Putten.Add(Velden);
                             this.UpdateCounters();   
                             break;
                         case "*WAAR":
                             // Length must be exactly 23; WriteWaarneming reads fields up to index
                             // 18.
-                            if (Regels.Length != 23)
+                            if (Velden.Length != 23)
                             {
                                 this.WaarnemingenF++;
                                 this.WriteFault("Lengte *WAAR regel incorrect: Regelnr.: " + regelnr);
@@ -434,7 +434,7 @@ namespace SUF_RIB_to_RibX_converter
                                     processFaults.Add("*WAAR regel(s) met incorrecte lengte aanwezig");
                             }
                             else
-                                Waarnemingen.Add(Regels);
+                                Waarnemingen.Add(Velden);
                             this.UpdateCounters();   
                             break;
                         default:
@@ -442,12 +442,12 @@ namespace SUF_RIB_to_RibX_converter
                             // as a failed pipe or observation. Blank lines are skipped without a
                             // message.
                             if (Regel.Trim() != String.Empty)
-                                if (Regels[0].Contains("*RIOO"))
+                                if (Velden[0].Contains("*RIOO"))
                                 {
                                     this.LeidingenF++;
                                     this.WriteFault("Lengte *RIOO regel incorrect: Regelnr.: " + regelnr);
                                 }
-                                else if (Regels[0].Contains("*WAAR"))
+                                else if (Velden[0].Contains("*WAAR"))
                                 {
                                     this.WaarnemingenF++;
                                     this.WriteFault("Lengte *WAAR regel incorrect: Regelnr.: " + regelnr);
@@ -484,12 +484,12 @@ namespace SUF_RIB_to_RibX_converter
 
                             try
                             {
-                                String[] Regels = Regel.Split('|');
-                                type = Regels[0];
+                                String[] Velden = Regel.Split('|');
+                                type = Velden[0];
 
                                 //Strip down the lines
-                                for (int i = 0; i < Regels.Length; i++)
-                                    Regels[i] = this.RemoveNullChars(Regels[i]);
+                                for (int i = 0; i < Velden.Length; i++)
+                                    Velden[i] = this.RemoveNullChars(Velden[i]);
 
                                 switch (type)
                                 {
@@ -497,20 +497,20 @@ namespace SUF_RIB_to_RibX_converter
                                         // *RIOO and *PUT start a new measurement group keyed by field
                                         // 1. The *MRIO and *MPUT rows that follow attach to the latest
                                         // group; rows before any group are dropped.
-                                        metingen = new Metingen(Regels[1]);
+                                        metingen = new Metingen(Velden[1]);
                                         Rioolmetingen.Add(metingen);
                                         break;
                                     case "*PUT":
-                                        metingen = new Metingen(Regels[1]);
+                                        metingen = new Metingen(Velden[1]);
                                         Rioolmetingen.Add(metingen);
                                         break;
                                     case "*MRIO":
                                         if (metingen != null)
-                                            metingen.Waardes.Add(new Meting(Regels));
+                                            metingen.Waardes.Add(new Meting(Velden));
                                         break;
                                     case "*MPUT":
                                         if (metingen != null)
-                                            metingen.Waardes.Add(new Meting(Regels));
+                                            metingen.Waardes.Add(new Meting(Velden));
                                         break;
                                 }
                             }
@@ -559,8 +559,8 @@ namespace SUF_RIB_to_RibX_converter
             // The xmlns attributes declare the gml and xsi prefixes; the schema location is given
             // without a target namespace.
             XElement DATA = new XElement("DATA",
-                new XAttribute((XNamespace)XNamespace.Xmlns + "gml", gml),
-                new XAttribute((XNamespace)XNamespace.Xmlns + "xsi", xsi),
+                new XAttribute(XNamespace.Xmlns + "gml", gml),
+                new XAttribute(XNamespace.Xmlns + "xsi", xsi),
                 new XAttribute(xsi + "noNamespaceSchemaLocation", schemaloc)
                 );
 
@@ -789,18 +789,18 @@ namespace SUF_RIB_to_RibX_converter
         private Position Locatie(string klokVan, string klokTot)
         {
             int klokcounter = 0;
-            int klokVan_ = -1;
-            int klokTot_ = -1;
+            int uurVan = -1;
+            int uurTot = -1;
 
             // Non-integer text such as "3.5" fails int.TryParse and yields Unknown.
-            if (klokVan != "" && int.TryParse(klokVan, out klokVan_) && klokTot != "" && int.TryParse(klokTot, out klokTot_))
+            if (klokVan != "" && int.TryParse(klokVan, out uurVan) && klokTot != "" && int.TryParse(klokTot, out uurTot))
             {
 
-                int teller = klokVan_;
+                int teller = uurVan;
                 // Walks clockwise hour by hour from klokVan to klokTot, wrapping 12 to 1. Both
                 // values must lie in 1..12, otherwise the loop never reaches klokTot and does not
                 // end. ConvertWaarnemingToRibX clears out-of-range values before it calls this.
-                while (teller != klokTot_)
+                while (teller != uurTot)
                 {
                     teller++;
                     if (teller == 13) teller = 1;
@@ -810,7 +810,7 @@ namespace SUF_RIB_to_RibX_converter
                 // The midpoint is not wrapped back into 1..12, which is why Top accepts up to 13.
                 // Examples: 11 to 1 is 2 steps, giving 12 (Top); 10 to 4 is 6 steps, giving 13
                 // (Top); 4 to 8 is 4 steps, giving 6 (Bottom); 2 to 4 gives 3 (Unknown).
-                double positie = klokVan_ + klokcounter / 2.0;
+                double positie = uurVan + klokcounter / 2.0;
 
                 if (positie >= 11 && positie <= 13) return Position.Top;
                 if (positie >= 5 && positie <= 7) return Position.Bottom;
@@ -1207,7 +1207,7 @@ namespace SUF_RIB_to_RibX_converter
                     if (line[19] != String.Empty) elm.Add(new XElement("ABG", line[19] + ":00"));
                     if (this.NaamInspecteur != null) elm.Add(this.ElementVerpl("ABH", this.NaamInspecteur));
                 }
-                if (isInspectie) if (this.ProjectNumme != null) elm.Add(new XElement("ABI", this.ProjectNumme));
+                if (isInspectie) if (this.ProjectNummer != null) elm.Add(new XElement("ABI", this.ProjectNummer));
                 if (this.Opdrachtcode != null) elm.Add(new XElement("ABJ", this.Opdrachtcode));
                 if (isInspectie)
                 {
@@ -1329,7 +1329,7 @@ namespace SUF_RIB_to_RibX_converter
                 if (line[12] != String.Empty) elm.Add(new XElement("CBF", line[12]));
                 if (line[13] != String.Empty) elm.Add(new XElement("CBG", line[13]));
                 if (this.NaamInspecteur != String.Empty) elm.Add(new XElement("CBH", this.NaamInspecteur)); else elm.Add(new XElement("CBH", "ONBEKEND"));
-                if (this.ProjectNumme != String.Empty) elm.Add(new XElement("CBI", this.ProjectNumme)); else elm.Add(new XElement("CBI", "ONBEKEND"));
+                if (this.ProjectNummer != String.Empty) elm.Add(new XElement("CBI", this.ProjectNummer)); else elm.Add(new XElement("CBI", "ONBEKEND"));
             }
             // An empty Opdrachtcode is written as "ONBEKEND" only without inspection; with
             // inspection it is left out.
