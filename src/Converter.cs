@@ -204,11 +204,11 @@ namespace SUF_RIB_to_RibX_converter
             }));
         }
         //Teruggeven van het aantal geconverteerde regels bij de diverse soorten regels (leidingen, putten, waarnemingen, metingen)
-        private void On_CountersChanged(int LeidingenG, int leidingenV, int leidingenF, int puttenG, int puttenV, int puttenX, int waarnemingenG, int waarnemingenV, int waarnemingenF, int metingenG, int metingenV, int metingenF)
+        private void On_CountersChanged(int leidingenG, int leidingenV, int leidingenF, int puttenG, int puttenV, int puttenX, int waarnemingenG, int waarnemingenV, int waarnemingenF, int metingenG, int metingenV, int metingenF)
         {
             Invoke((MethodInvoker)(() =>
             {
-                txt_leidingen.Text = LeidingenG.ToString();
+                txt_leidingen.Text = leidingenG.ToString();
                 txt_leidingenV.Text = leidingenV.ToString();
                 txt_leidingenX.Text = leidingenF.ToString();
                 txt_putten.Text = puttenG.ToString();
@@ -345,13 +345,13 @@ namespace SUF_RIB_to_RibX_converter
                     {
                         bool inspectionPresent = false;
                         string line = sr.ReadLine();
-                        string[] Lines = line.Split('|');
+                        string[] velden = line.Split('|');
                         // The first line must be an *ALGE record; its second field is shown in the
                         // title. An empty file or a line without '|' throws and ends up in the
                         // catch below.
-                        if (Lines[0] == "*ALGE")
+                        if (velden[0] == "*ALGE")
                         {
-                            gbx_resultaten.Text = "Resultaten conversie vanuit: " + Lines[1].Trim();
+                            gbx_resultaten.Text = "Resultaten conversie vanuit: " + velden[1].Trim();
                         }
                         else
                         {
@@ -500,16 +500,16 @@ namespace SUF_RIB_to_RibX_converter
                 btn_close.Enabled = false;
 
                 //Converteer zonder waarnemingen naar een bool?
-                bool? We = null;
+                bool? nietConverterenZonderInspectie = null;
                 if (cbx_objectenZonderInspectieNietConverteren.Visible)
                 {
                     if (cbx_objectenZonderInspectieNietConverteren.Checked)
-                        We = true;
+                        nietConverterenZonderInspectie = true;
                     else
-                        We = false;
+                        nietConverterenZonderInspectie = false;
                 }
                 else
-                    We = null;
+                    nietConverterenZonderInspectie = null;
 
                 //Textbox met gevonden vouten cleanen
                 txt_fouten.Clear();
@@ -523,7 +523,7 @@ namespace SUF_RIB_to_RibX_converter
                 }
                 //Start de conversie
 
-                RIBConverter.ConvertFile(Converteren, hellingFile, We, Source, Destination);
+                RIBConverter.ConvertFile(Converteren, hellingFile, nietConverterenZonderInspectie, Source, Destination);
 
             }
             else if (btn_start.Text == "Afbreken")
@@ -647,13 +647,13 @@ namespace SUF_RIB_to_RibX_converter
             sfd.Filter = "Text Files | *.txt";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                using (StreamWriter newTask = new StreamWriter(sfd.FileName))
+                using (StreamWriter writer = new StreamWriter(sfd.FileName))
                 {
-                    newTask.WriteLine("Lees en/ of schrijffouten tijdens gebruik conversie v"+ RIBConverter.AppVersion);
-                    newTask.WriteLine("");
+                    writer.WriteLine("Lees en/ of schrijffouten tijdens gebruik conversie v"+ RIBConverter.AppVersion);
+                    writer.WriteLine("");
                     foreach (string line in txt_fouten.Lines)
                     {
-                        newTask.WriteLine(line);
+                        writer.WriteLine(line);
                     }
                 }
                 if(new CustomMessageBox("Bestand opslaan geslaagd wilt u het bestand openen?", "Openen", MessageBoxButtons.YesNo, this).ShowDialog() == DialogResult.Yes)
