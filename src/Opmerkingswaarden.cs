@@ -45,10 +45,10 @@ namespace SUF_RIB_to_RibX_converter
                     {
                         if (x % 2 != 0)
                         {
-                            string y = zOpmerking[x].Trim();
-                            if (y.Contains(":"))
+                            string paar = zOpmerking[x].Trim();
+                            if (paar.Contains(":"))
                             {
-                                AddWaarde(y.Trim());
+                                AddWaarde(paar.Trim());
                             }
                         }
                     }

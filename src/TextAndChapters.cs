@@ -28,11 +28,7 @@ namespace SUF_RIB_to_RibX_converter
         /// </summary>
         public static void SetText(TextBox box, string content)
         {
-            // Create an empty collection of items
-            List<string> fragments = new List<string>();
-
-            // Convert our array of elements to a List<string> with ToList()
-            fragments = content.Split('\n').ToList<string>();
+            List<string> fragments = content.Split('\n').ToList();
 
             // Clear first because every line below is appended with +=, so any earlier content
             // would otherwise remain above the new text.
