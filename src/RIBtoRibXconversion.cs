@@ -384,16 +384,14 @@ namespace SUF_RIB_to_RibX_converter
                     return;
                 }
 
-                string[] Velden = Regel.Split('|');
-
                 // The version selects the expected *RIOO field count: 49 for SUFRIB2.1, 47 for
-                // SUFRIB2.0.
-                RIBversie = RemoveNullChars(Velden[1]).Trim();
+                // SUFRIB2.0. ConvertFile has already read and cleaned it from this first line.
+                RIBversie = this.Versie;
 
                 while ((Regel = ribbron.ReadLine()) != null)
                 {
                     regelnr++;
-                    Velden = Regel.Split('|');
+                    string[] Velden = Regel.Split('|');
 
                     //Strip down the lines
                     for (int i = 0; i < Velden.Length; i++)
