@@ -48,7 +48,7 @@ namespace SUF_RIB_to_RibX_converter
                             string paar = zOpmerking[x].Trim();
                             if (paar.Contains(":"))
                             {
-                                AddWaarde(paar.Trim());
+                                AddWaarde(paar);
                             }
                         }
                     }
